@@ -181,8 +181,6 @@ private CEnhancedButton __main_bt01;
 				__main_capa.close();
 			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_capaimg_click");return "";}}
 private string __main_timer1_tick() {try{string _ret="";
-string var__main_min_txt="";
-string var__main_seg_txt="";
 
 				var__main_segundo=((var__main_segundo==""?0:double.Parse(var__main_segundo,cul))+(1)).ToString(cul);
 				if (((var__main_segundo==""?0:double.Parse(var__main_segundo,cul))>(59))==true){
@@ -222,8 +220,6 @@ private string __main_bt03_click() {try{string _ret="";
 				}
 			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_bt03_click");return "";}}
 private string __main_timer2_tick() {try{string _ret="";
-string var__main_min_txt_dec="";
-string var__main_seg_txt_dec="";
 
 				var__main_seg_dec=((var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul))-(1)).ToString(cul);
 				if (((var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul))<(0))==true){
