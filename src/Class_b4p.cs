@@ -179,7 +179,7 @@ private CEnhancedButton __main_bt01;
 		private string __main_capaimg_click() {try{string _ret="";
 
 				__main_capa.close();
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_capaimg_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_capaimg_click");return "";}}
 private string __main_timer1_tick() {try{string _ret="";
 
 				var__main_segundo=((var__main_segundo==""?0:double.Parse(var__main_segundo,cul))+(1)).ToString(cul);
@@ -188,23 +188,23 @@ private string __main_timer1_tick() {try{string _ret="";
 					var__main_minuto=((var__main_minuto==""?0:double.Parse(var__main_minuto,cul))+(1)).ToString(cul);
 				}
 				__main_crono01.Text=(("D2".ToLower(cul)[0]=='d'?((int)(var__main_minuto==""?0:double.Parse(var__main_minuto,cul))).ToString("D2".ToLower(cul),cul):(var__main_minuto==""?0:double.Parse(var__main_minuto,cul)).ToString("D2".ToLower(cul),cul)))+(":")+(("D2".ToLower(cul)[0]=='d'?((int)(var__main_segundo==""?0:double.Parse(var__main_segundo,cul))).ToString("D2".ToLower(cul),cul):(var__main_segundo==""?0:double.Parse(var__main_segundo,cul)).ToString("D2".ToLower(cul),cul)));
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_timer1_tick");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_timer1_tick");return "";}}
 private string __main_btexit_click() {try{string _ret="";
 
 				__main_cronometro.close();
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_btexit_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_btexit_click");return "";}}
 private string __main_btquem_click() {try{string _ret="";
 
 				MessageBox.Show("Joao Silva - jsilva@mail.example","AUTOR",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1).ToString(cul);
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_btquem_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_btquem_click");return "";}}
 private string __main_crono02_keypress(string var__main_key){try{string _ret="";
 
 				__main_timer2.Enabled=bool.Parse("false".ToLower(cul));
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_crono02_keypress");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_crono02_keypress");return "";}}
 private string __main_bt02_click() {try{string _ret="";
 
 				__main_timer1.Enabled=bool.Parse("false".ToLower(cul));
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_bt02_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_bt02_click");return "";}}
 private string __main_bt03_click() {try{string _ret="";
 
 				if ((__main_crono02.Text.Length.ToString(cul)=="5")==true){
@@ -218,7 +218,7 @@ private string __main_bt03_click() {try{string _ret="";
 						}
 					}
 				}
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_bt03_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_bt03_click");return "";}}
 private string __main_timer2_tick() {try{string _ret="";
 
 				var__main_seg_dec=((var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul))-(1)).ToString(cul);
@@ -233,17 +233,17 @@ private string __main_timer2_tick() {try{string _ret="";
 					MessageBox.Show("Contagem regressiva encerrada!","A V I S O",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1).ToString(cul);
 				}
 				__main_crono02.Text=(("D2".ToLower(cul)[0]=='d'?((int)(var__main_min_dec==""?0:double.Parse(var__main_min_dec,cul))).ToString("D2".ToLower(cul),cul):(var__main_min_dec==""?0:double.Parse(var__main_min_dec,cul)).ToString("D2".ToLower(cul),cul)))+(":")+(("D2".ToLower(cul)[0]=='d'?((int)(var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul))).ToString("D2".ToLower(cul),cul):(var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul)).ToString("D2".ToLower(cul),cul)));
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_timer2_tick");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_timer2_tick");return "";}}
 private string __main_bt01_click() {try{string _ret="";
 
 				__main_timer1.Enabled=bool.Parse("true".ToLower(cul));
 				var__main_minuto="0";
 				var__main_segundo="0";
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_bt01_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_bt01_click");return "";}}
 private string __main_bt04_click() {try{string _ret="";
 
 				__main_timer2.Enabled=bool.Parse("false".ToLower(cul));
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_bt04_click");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_bt04_click");return "";}}
 private string __main_app_start() {try{string _ret="";
 
 				__main_cronometro.show();
@@ -252,7 +252,7 @@ private string __main_app_start() {try{string _ret="";
 				__main_timer2.Interval=1000;
 				__main_timer2.Enabled=bool.Parse("false".ToLower(cul));
 				__main_capa.show();
-			return _ret;}catch(Exception eeeee){ShowError(eeeee,"__main_app_start");return "";}}
+			return _ret;}catch(Exception ex){ShowError(ex,"__main_app_start");return "";}}
 		private void initialize() {
 			htSubs.Add("__main_app_start",new del0(this.__main_app_start));
 			htSubs.Add("__main_bt04_click",new del0(this.__main_bt04_click));
