@@ -195,7 +195,7 @@ private string __main_btexit_click() {try{string _ret="";
 			return _ret;}catch(Exception ex){ShowError(ex,"__main_btexit_click");return "";}}
 private string __main_btquem_click() {try{string _ret="";
 
-				MessageBox.Show("Joao Silva - jsilva@mail.example","AUTOR",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1).ToString(cul);
+				MessageBox.Show("Joao Silva - jsilva@mail.example","AUTOR",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1);
 			return _ret;}catch(Exception ex){ShowError(ex,"__main_btquem_click");return "";}}
 private string __main_crono02_keypress(string var__main_key){try{string _ret="";
 
@@ -230,7 +230,7 @@ private string __main_timer2_tick() {try{string _ret="";
 					var__main_min_dec="0";
 					var__main_seg_dec="0";
 					__main_timer2.Enabled=bool.Parse("false".ToLower(cul));
-					MessageBox.Show("Contagem regressiva encerrada!","A V I S O",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1).ToString(cul);
+					MessageBox.Show("Contagem regressiva encerrada!","A V I S O",MessageBoxButtons.OK,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button1);
 				}
 				__main_crono02.Text=(("D2".ToLower(cul)[0]=='d'?((int)(var__main_min_dec==""?0:double.Parse(var__main_min_dec,cul))).ToString("D2".ToLower(cul),cul):(var__main_min_dec==""?0:double.Parse(var__main_min_dec,cul)).ToString("D2".ToLower(cul),cul)))+(":")+(("D2".ToLower(cul)[0]=='d'?((int)(var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul))).ToString("D2".ToLower(cul),cul):(var__main_seg_dec==""?0:double.Parse(var__main_seg_dec,cul)).ToString("D2".ToLower(cul),cul)));
 			return _ret;}catch(Exception ex){ShowError(ex,"__main_timer2_tick");return "";}}
